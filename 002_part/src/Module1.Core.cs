@@ -92,7 +92,7 @@ internal unsafe static partial class Module1
       boost.date_time.TimeTicks* result = (boost.date_time.TimeTicks*)self;
       uint days = GetDayNumber(day);
       long ticks = GetTicks((boost.date_time.TimeTicks*)td);
-      bool dayIsSpecial = IsInfinity((boost.date_time.DateTimeSentinel*)day) || IsNotANumber((boost.date_time.DateTimeSentinel*)day);
+      bool dayIsSpecial = IsInfinityValue(days) || IsNotANumberValue(days);
       if (!dayIsSpecial && !IsSpecialTimeValue((boost.date_time.TimeTicks*)td))
          InitTimeTicks(result, days * TicksPerDay() + ticks);
       else if (IsNotANumberValue(days) || ticks == long.MaxValue - 1
