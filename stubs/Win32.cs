@@ -58,7 +58,7 @@ internal unsafe static partial class Module1
    /// Sets up a real lock in the section's first word. A null section fails with
    /// ERROR_INVALID_PARAMETER as the last error.
    /// </summary>
-   internal static int SetCriticalSectionSpinCount(_RTL_CRITICAL_SECTION* section, uint spinCount, uint flags)
+   internal static int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* section, uint spinCount, uint flags)
    {
       if (section == null)
       {

@@ -184,9 +184,11 @@ public unsafe class JobTests
       managed = -1;
       CloseManagedHandle(manager);
 
-      long owner = 5, other = 0;
+      long owner = 5, other = (long)CreateWin32Event(null, boost.detail.win32.event_type.auto_reset_event, boost.detail.win32.initial_event_state.event_initially_reset);
+      var replaced = (EventWaitHandle)GCHandle.FromIntPtr((IntPtr)other).Target;
       AssignHandle((ATL.CHandle*)&other, (ATL.CHandle*)&owner);
       Assert.Equal((5L, 0L), (other, owner));
+      Assert.True(replaced.SafeWaitHandle.IsClosed);
       AttachHandle((ATL.CHandle*)&owner, (void*)7);
       Assert.True(DetachHandle((ATL.CHandle*)&owner) == (void*)7);
       Assert.Equal(0, owner);

@@ -232,7 +232,7 @@ internal unsafe static partial class Module1
       int result = 0;
       // A zero return is taken as failure. The last error is then mapped the same way
       // HRESULT_FROM_WIN32 maps it.
-      if (SetCriticalSectionSpinCount((_RTL_CRITICAL_SECTION*)self, 0, 0) == 0)
+      if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)self, 0, 0) == 0)
       {
          uint error = GetLastError();
          uint hr;
@@ -268,11 +268,13 @@ internal unsafe static partial class Module1
       return VariantCopy((tagVARIANT*)self, pSrc);
    }
    /// <summary>
-   /// Transfers ownership: the source is zeroed so only one CHandle closes the handle. The handle
-   /// is read before the source is cleared, so assigning a handle to itself keeps it.
+   /// Closes the handle this holder owned, then transfers ownership: the source is zeroed so only
+   /// one CHandle closes the handle. Assigning a handle to itself keeps it open.
    /// </summary>
    internal static ATL.CHandle* AssignHandle(ATL.CHandle* self, ATL.CHandle* h)
    {
+      if (self != h && *(long*)self != 0)
+         CloseHandle(*(void**)self);
       void* handle = *(void**)h;
       *(long*)h = 0;
       *(void**)self = handle;
