@@ -39,7 +39,7 @@ internal unsafe static partial class Module1
    /// <summary>
    /// The copy constructor: self gets its own null-terminated copy of src's text.
    /// </summary>
-   internal static cv.String* ConcatStrings(cv.String* self, cv.String* src)
+   internal static cv.String* ConstructString(cv.String* self, cv.String* src)
    {
       sbyte* text = *(sbyte**)src;
       ulong length = *(ulong*)((sbyte**)src + 1);
@@ -57,9 +57,9 @@ internal unsafe static partial class Module1
    /// <summary>
    /// The assignment, after the old value of self has been disposed: self becomes a copy of src.
    /// </summary>
-   internal static cv.String* CompareStrings(cv.String* self, cv.String* src)
+   internal static cv.String* AssignString(cv.String* self, cv.String* src)
    {
-      return ConcatStrings(self, src);
+      return ConstructString(self, src);
    }
    internal static void AssignDay(boost.CV.DayStorage* self, ushort value)
    {
@@ -116,7 +116,7 @@ internal unsafe static partial class Module1
    /// Atomically sets the bit and returns whether it was already set.
    /// </summary>
    [return: MarshalAs(UnmanagedType.U1)]
-   internal static bool IsFlagSet(int* flags, int bit)
+   internal static bool BitTestAndSet(int* flags, int bit)
    {
       int mask = 1 << bit;
       return (Interlocked.Or(ref *flags, mask) & mask) != 0;
@@ -127,7 +127,7 @@ internal unsafe static partial class Module1
    internal static void LockTimedMutex(boost.detail.basic_timed_mutex* self)
    {
       SpinWait wait = default;
-      while (IsFlagSet((int*)self, 31))
+      while (BitTestAndSet((int*)self, 31))
          wait.SpinOnce();
    }
    /// <summary>

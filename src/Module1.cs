@@ -169,7 +169,7 @@ internal unsafe static partial class Module1
    internal static bool TryLockTimedMutex(boost.detail.basic_timed_mutex* self)
    {
       // True only when bit 31 of the first int is clear.
-      return !IsFlagSet((int*)self, 31);
+      return !BitTestAndSet((int*)self, 31);
    }
    internal static void LockMutex(boost.mutex* self)
    {
@@ -497,7 +497,7 @@ internal unsafe static partial class Module1
    internal static void CopyValue(AnyString* self, void** src, void** dest)
    {
       DisposeString((cv.String*)*dest);
-      CompareStrings((cv.String*)*dest, (cv.String*)*src);
+      AssignString((cv.String*)*dest, (cv.String*)*src);
    }
    internal static void CloneValue(AnyString* self, void** src, void** dest)
    {
@@ -511,7 +511,7 @@ internal unsafe static partial class Module1
       try
       {
          // If allocation returned null, dest receives null and nothing is freed.
-         result = copy != null ? ConcatStrings(copy, (cv.String*)*src) : null;
+         result = copy != null ? ConstructString(copy, (cv.String*)*src) : null;
          constructed = true;
       }
       finally
@@ -530,7 +530,7 @@ internal unsafe static partial class Module1
       cv.String* result;
       try
       {
-         result = copy != null ? ConcatStrings(copy, (cv.String*)src) : null;
+         result = copy != null ? ConstructString(copy, (cv.String*)src) : null;
          constructed = true;
       }
       finally

@@ -346,7 +346,7 @@ public unsafe class JobTests
       fixed (byte* chars = "flann"u8)
          SetText(&text, chars, 5);
       foreach (int offset in new[] { 24, 48, 64, 80 })
-         ConcatStrings((cv.String*)(exception + offset), &text);
+         ConstructString((cv.String*)(exception + offset), &text);
       DestroyFlannException((cvflann.FLANNException*)exception);
       foreach (int offset in new[] { 24, 48, 64, 80 })
          Assert.True(*(long*)(exception + offset) == 0 && *(long*)(exception + offset + 8) == 0);
