@@ -797,19 +797,19 @@ internal unsafe static partial class Module1
    /// <summary>
    /// self and tag are ignored, and source is returned unchanged.
    /// </summary>
-   internal static WyHandle* ForwardSecond(WyHandle* self, WyHandle* source, NilTag tag)
+   internal static CameraParamsAllocator* ForwardSecond(CameraParamsAllocator* self, CameraParamsAllocator* source, NilTag tag)
    {
       return source;
    }
-   internal static cv.detail.CameraParams** GetCameraParamsArray(StdXaContainer* self)
+   internal static cv.detail.CameraParams** GetCameraParamsArray(CameraParamsVector* self)
    {
       return (cv.detail.CameraParams**)self;
    }
-   internal static WyHandle* AsWyHandle(StdXaContainer* self)
+   internal static CameraParamsAllocator* AsCameraParamsAllocator(CameraParamsVector* self)
    {
-      return (WyHandle*)self;
+      return (CameraParamsAllocator*)self;
    }
-   internal static GrHandle* CopyToGrHandle(StdMkContainer* self, GrHandle* target)
+   internal static CameraParamsIterator* CopyToCameraParamsIterator(StdMkContainer* self, CameraParamsIterator* target)
    {
       *(long*)target = *(long*)self;
       return target;
@@ -826,23 +826,23 @@ internal unsafe static partial class Module1
    {
       return source;
    }
-   internal static int** GetIntArray(StdYrContainer* self)
+   internal static int** GetIntArray(IntVector* self)
    {
       return (int**)self;
    }
-   internal static StdYsContainer* AsYsContainer(StdYrContainer* self)
+   internal static StdYsContainer* AsYsContainer(IntVector* self)
    {
       return (StdYsContainer*)self;
    }
-   internal static ObjectPointerBuffer* AsObjectPointerBuffer(StdYrContainer* self)
+   internal static ObjectPointerBuffer* AsObjectPointerBuffer(IntVector* self)
    {
       return (ObjectPointerBuffer*)self;
    }
-   internal static ObjectPointerBuffer* AsObjectPointerBufferConst(StdYrContainer* self)
+   internal static ObjectPointerBuffer* AsObjectPointerBufferConst(IntVector* self)
    {
       return (ObjectPointerBuffer*)self;
    }
-   internal static GuHandle* CopyToGuHandle(StdUaContainer* self, GuHandle* target)
+   internal static IntIterator* CopyToIntIterator(StdUaContainer* self, IntIterator* target)
    {
       *(long*)target = *(long*)self;
       return target;
@@ -851,11 +851,11 @@ internal unsafe static partial class Module1
    {
       return source;
    }
-   internal static DatumPtr** GetDatumArray(StdYwContainer* self)
+   internal static DatumPtr** GetDatumArray(DatumPtrVector* self)
    {
       return (DatumPtr**)self;
    }
-   internal static DatumAllocatorBase* AsDatumAllocator(StdYwContainer* self)
+   internal static DatumAllocatorBase* AsDatumAllocator(DatumPtrVector* self)
    {
       return (DatumAllocatorBase*)self;
    }
@@ -1047,14 +1047,14 @@ internal unsafe static partial class Module1
       *(long*)self = long.MaxValue;
       return self;
    }
-   internal static WyHandle* AsWyHandle(StdAbeContainer* self)
+   internal static CameraParamsAllocator* AsCameraParamsAllocator(StdAbeContainer* self)
    {
-      return (WyHandle*)self;
+      return (CameraParamsAllocator*)self;
    }
    /// <summary>
    /// owner is ignored. Only the position is stored.
    /// </summary>
-   internal static GrHandle* InitCameraParamsIterator(GrHandle* self, cv.detail.CameraParams* position, _Container_base0* owner)
+   internal static CameraParamsIterator* InitCameraParamsIterator(CameraParamsIterator* self, cv.detail.CameraParams* position, _Container_base0* owner)
    {
       *(cv.detail.CameraParams**)self = position;
       return self;
@@ -1063,33 +1063,33 @@ internal unsafe static partial class Module1
    {
       return self;
    }
-   internal static void DeallocateCameraParams(WyHandle* self, cv.detail.CameraParams* _Ptr, ulong _Count)
+   internal static void DeallocateCameraParams(CameraParamsAllocator* self, cv.detail.CameraParams* _Ptr, ulong _Count)
    {
       DeallocateArray(_Ptr, _Count, 224);
    }
-   internal static cv.detail.CameraParams* AllocateCameraParams(WyHandle* self, ulong _Count)
+   internal static cv.detail.CameraParams* AllocateCameraParams(CameraParamsAllocator* self, ulong _Count)
    {
       // The element size here must match the 224 passed to DeallocateCameraParams, and the count
       // must be the same on both calls.
       return (cv.detail.CameraParams*)AllocateArray(_Count, 224, true);
    }
-   internal static cv.detail.CameraParams** GetCameraParamsArrayConst(StdXaContainer* self)
+   internal static cv.detail.CameraParams** GetCameraParamsArrayConst(CameraParamsVector* self)
    {
       return (cv.detail.CameraParams**)self;
    }
-   internal static StdAbhContainer* AsAbhContainer(StdXaContainer* self)
+   internal static StdAbhContainer* AsAbhContainer(CameraParamsVector* self)
    {
       return (StdAbhContainer*)self;
    }
-   internal static StdAbhContainer* AsAbhContainerConst(StdXaContainer* self)
+   internal static StdAbhContainer* AsAbhContainerConst(CameraParamsVector* self)
    {
       return (StdAbhContainer*)self;
    }
-   internal static WyHandle* AsWyHandleConst(StdXaContainer* self)
+   internal static CameraParamsAllocator* AsCameraParamsAllocatorConst(CameraParamsVector* self)
    {
-      return (WyHandle*)self;
+      return (CameraParamsAllocator*)self;
    }
-   internal static void DestroyXaContainer(StdXaContainer* self)
+   internal static void DestroyCameraParamsVector(CameraParamsVector* self)
    {
    }
    internal static ulong GetMaxSize(StdMkContainer* self)
@@ -1110,15 +1110,15 @@ internal unsafe static partial class Module1
    {
       DeallocateArray(_Ptr, _Count, 4);
    }
-   internal static float** GetFloatArray(StdXjContainer* self)
+   internal static float** GetFloatArray(FloatVector* self)
    {
       return (float**)self;
    }
-   internal static IntegerAllocator* AsIntegerAllocator(StdXjContainer* self)
+   internal static IntegerAllocator* AsIntegerAllocator(FloatVector* self)
    {
       return (IntegerAllocator*)self;
    }
-   internal static void DestroyXjContainer(StdXjContainer* self)
+   internal static void DestroyFloatVector(FloatVector* self)
    {
    }
    internal static void DestroyRange(BlendMode* self, float* _First, float* _Last)
@@ -1139,7 +1139,7 @@ internal unsafe static partial class Module1
    /// <summary>
    /// owner is ignored. Only the position is stored.
    /// </summary>
-   internal static GuHandle* InitIntIterator(GuHandle* self, int* position, _Container_base0* owner)
+   internal static IntIterator* InitIntIterator(IntIterator* self, int* position, _Container_base0* owner)
    {
       *(int**)self = position;
       return self;

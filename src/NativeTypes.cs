@@ -127,16 +127,21 @@ namespace DorraliaCLR
 namespace NativeStandard
 {
    [StructLayout(LayoutKind.Sequential, Size = 64)] internal struct AalHandle { }
-   [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct AboHandle { }
    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct AbgAllocator { }
+   [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct AboHandle { }
    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct Allocation { }
    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct BlendMode { }
+   [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CameraParamsAllocator { }
+   [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct CameraParamsIterator { }
+   [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct CameraParamsVector { }
    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DatumAllocatorBase { }
    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct DatumPtr { }
+   [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct DatumPtrVector { }
+   [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct FloatVector { }
    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct GcHandleHolder { }
-   [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct GrHandle { }
-   [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct GuHandle { }
    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct GvHandle { }
+   [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct IntIterator { }
+   [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct IntVector { }
    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct IntegerAllocator { }
    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct NilTag { }
    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ObjectPointerBuffer { }
@@ -166,12 +171,8 @@ namespace NativeStandard
    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StdWcContainer { }
    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StdWdContainer { }
    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct StdWfContainer { }
-   [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StdXaContainer { }
    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct StdXdContainer { }
-   [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StdXjContainer { }
-   [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StdYrContainer { }
    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StdYsContainer { }
-   [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StdYwContainer { }
    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct StdZbContainer { }
    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct StdZcContainer { }
    [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct StdZdContainer { }
@@ -179,7 +180,6 @@ namespace NativeStandard
    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StdZiContainer { }
    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StdZjContainer { }
    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct SyHandle { }
-   [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct WyHandle { }
    [StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _Container_base0 { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct tagVARIANT { }

@@ -303,7 +303,7 @@ public unsafe class JobTests
       cv.detail.CameraParams* cameras = AllocateCameraParams(null, 2);
       ((byte*)cameras)[2 * 224 - 1] = 1;
       long iterator;
-      InitCameraParamsIterator((GrHandle*)&iterator, cameras, null);
+      InitCameraParamsIterator((CameraParamsIterator*)&iterator, cameras, null);
       Assert.Equal((long)cameras, iterator);
       DeallocateCameraParams(null, cameras, 2);
       Assert.Throws<OutOfMemoryException>(() => AllocateCameraParams(null, GetMaxSize((StdMkContainer*)null) + 1));
@@ -325,7 +325,7 @@ public unsafe class JobTests
       long owned = (long)NativeMemory.Alloc(4);
       DestroySyHandle((SyHandle*)&owned);
       Assert.Equal(0, owned);
-      Assert.True(ForwardSecond(null, (WyHandle*)list, default) == list);
+      Assert.True(ForwardSecond(null, (CameraParamsAllocator*)list, default) == list);
       Assert.True(CopyAllocator((Allocation*)list, null) == list);
    }
 
