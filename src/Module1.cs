@@ -38,7 +38,7 @@ internal unsafe static partial class Module1
    /// code keeps only its low 16 bits and gets the failure bit plus facility 7, so 5 becomes
    /// 0x80070005.
    /// </summary>
-   internal static unsafe int HRESULT_FROM_WIN32(uint x)
+   internal static int HRESULT_FROM_WIN32(uint x)
    {
       if ((int)x <= 0) {
          return (int)x;
@@ -158,7 +158,7 @@ internal unsafe static partial class Module1
    }
    internal static uint GetDayNumber(boost.gregorian.GregorianDate* self)
    {
-      return (uint)*(int*)self;
+      return *(uint*)self;
    }
    internal static boost.posix_time.time_duration* InitTimeDuration(boost.posix_time.time_duration* self, boost.date_time.special_values sv)
    {
@@ -213,7 +213,7 @@ internal unsafe static partial class Module1
    {
       // Bit 0 of the stored manager pointer is used as a tag. GetFunctionManager masks it off
       // before the pointer is used.
-      return ((byte)*(long*)self & 0x1) != 0;
+      return (*(long*)self & 1) != 0;
    }
    internal static void RaiseWin32Exception(uint dwExceptionCode, uint dwExceptionFlags)
    {
@@ -230,18 +230,9 @@ internal unsafe static partial class Module1
    internal static int InitCriticalSection(ATL.CComCriticalSection* self)
    {
       int result = 0;
-      // A zero return is taken as failure. The last error is then mapped the same way
-      // HRESULT_FROM_WIN32 maps it.
+      // A zero return is taken as failure, and the last error is mapped by HRESULT_FROM_WIN32.
       if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)self, 0, 0) == 0)
-      {
-         uint error = GetLastError();
-         uint hr;
-         if ((int)error <= 0)
-            hr = error;
-         else
-            hr = error&0xFFFF|0x80070000;
-         result = (int)hr;
-      }
+         result = HRESULT_FROM_WIN32(GetLastError());
       return result;
    }
    internal static int TermCriticalSection(ATL.CComCriticalSection* self)
@@ -355,7 +346,7 @@ internal unsafe static partial class Module1
    {
       DorraliaCLR.IStitchingCallback callback = GetCallbackValue(value);
       GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(long*)self));
-      handle.Target = (object)callback;
+      handle.Target = callback;
       return self;
    }
    [SecurityCritical]
@@ -570,17 +561,9 @@ internal unsafe static partial class Module1
       // The 4-byte enum value is copied into its own block. On allocation failure dest becomes
       // null.
       cvflann.flann_algorithm_t* copy = (cvflann.flann_algorithm_t*)AllocateBlock(4);
-      cvflann.flann_algorithm_t* result;
       if (copy != null)
-      {
          *(int*)copy = *(int*)src;
-         result = copy;
-      }
-      else
-      {
-         result = null;
-      }
-      *dest = result;
+      *dest = copy;
    }
    /// <summary>
    /// Null-safe, and the slot is always cleared. The block size of 4 must match CloneValue.
@@ -609,17 +592,9 @@ internal unsafe static partial class Module1
       // The 4-byte enum value is copied into its own block. On allocation failure dest becomes
       // null.
       cvflann.flann_centers_init_t* copy = (cvflann.flann_centers_init_t*)AllocateBlock(4);
-      cvflann.flann_centers_init_t* result;
       if (copy != null)
-      {
          *(int*)copy = *(int*)src;
-         result = copy;
-      }
-      else
-      {
-         result = null;
-      }
-      *dest = result;
+      *dest = copy;
    }
    internal static void DeleteValue(AnyCenters* self, void** x)
    {
