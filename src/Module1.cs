@@ -128,7 +128,7 @@ internal unsafe static partial class Module1
    }
    internal static boost.gregorian.greg_day* InitGregDay(boost.gregorian.greg_day* self, ushort day_of_month)
    {
-      *(short*)self = 1;
+      *(ushort*)self = DayLowerBound();
       AssignDay((boost.CV.DayStorage*)self, day_of_month);
       return self;
    }
@@ -138,7 +138,7 @@ internal unsafe static partial class Module1
    }
    internal static boost.gregorian.greg_year* InitGregYear(boost.gregorian.greg_year* self, ushort year)
    {
-      *(short*)self = 1400;
+      *(ushort*)self = YearLowerBound();
       AssignYear((boost.CV.YearStorage*)self, year);
       return self;
    }
@@ -148,7 +148,7 @@ internal unsafe static partial class Module1
    }
    internal static boost.gregorian.greg_month* InitGregMonth(boost.gregorian.greg_month* self, ushort theMonth)
    {
-      *(short*)self = 1;
+      *(ushort*)self = MonthLowerBound();
       AssignMonth((boost.CV.MonthStorage*)self, theMonth);
       return self;
    }
@@ -453,19 +453,19 @@ internal unsafe static partial class Module1
    }
    internal static boost.CV.MonthStorage* InitMonthStorage(boost.CV.MonthStorage* self, ushort value)
    {
-      *(short*)self = 1;
+      *(ushort*)self = MonthLowerBound();
       AssignMonth(self, value);
       return self;
    }
    internal static boost.CV.YearStorage* InitYearStorage(boost.CV.YearStorage* self, ushort value)
    {
-      *(short*)self = 1400;
+      *(ushort*)self = YearLowerBound();
       AssignYear(self, value);
       return self;
    }
    internal static boost.CV.DayStorage* InitDayStorage(boost.CV.DayStorage* self, ushort value)
    {
-      *(short*)self = 1;
+      *(ushort*)self = DayLowerBound();
       AssignDay(self, value);
       return self;
    }
