@@ -9,8 +9,8 @@ using NativeStandard;
 using Xunit;
 using static Module1;
 
-// One test a job of ../shared/jobs.md, on native memory that the test lays out, with the error
-// paths that the job rests on.
+// One test for each thing the library does, on native memory that the test lays out, with the
+// error paths that it rests on.
 public unsafe class JobTests
 {
    private static void SetText(cv.String* s, byte* chars, int length)
